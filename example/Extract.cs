@@ -1,0 +1,2 @@
+#:project ../src
+DownloadClassNew.ZipExtractor.Extract(args[0], args[1]);
