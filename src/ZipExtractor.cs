@@ -7,7 +7,7 @@ namespace DownloadClassNew
     {
         public static void Extract(string path,string FileName)
         {
-            ZipFile filename = ZipFile.Read(Path.Combine(path, FileName));
+            using ZipFile filename = ZipFile.Read(Path.Combine(path, FileName));
             string baseDir = Path.GetFullPath(path);
             // The trailing separator stops a sibling folder like "C:\dl2" from passing the prefix
             // check for "C:\dl".

@@ -29,5 +29,6 @@ public class ZipExtractorTests
         string dir = Zip("ok.txt", "../dl2/x.txt");
         Assert.Throws<IOException>(() => ZipExtractor.Extract(dir, "a.zip"));
         Assert.False(File.Exists(Path.Combine(dir, "ok.txt")));
+        File.OpenWrite(Path.Combine(dir, "a.zip")).Dispose();
     }
 }
